@@ -17,6 +17,7 @@ namespace Perforce.Helper
             { //we must update first before we display the item so we can update the status of the item.
                 var helper = Utility.GetPerforceHelper(true);
                 var metadata = helper.GetFileMetaData(path, null, false, 0);
+                result = CanEdit(metadata);
             }
 
             return result;
@@ -40,6 +41,7 @@ namespace Perforce.Helper
 
             if (folder.IsMapped)
             {
+                result = true;
             }
 
             return result;
@@ -95,6 +97,12 @@ namespace Perforce.Helper
         public static bool IsOpen(FileMetaData metadata)
         {
             Boolean result = false;
+
+            // Open means this workspace has a pending action on the file.
+            if (!metadata.Action.Equals(FileAction.None))
+            {
+                result = true;
+            }
 
             return result;
         }
