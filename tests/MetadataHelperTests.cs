@@ -15,16 +15,10 @@ namespace Perforce.Tests
         [InlineData(Exclusive, false)]
         [InlineData(Locked, false)]
         [InlineData(Unmapped, false)]
-        [InlineData("//depot/main/missing.txt", false)]
+        [InlineData("//depot/main/missing.txt", false)] // null metadata
         public void CanEditPathFollowsTheMetadataRules(String path, Boolean expected)
         {
             Assert.Equal(expected, MetadataHelper.CanEdit(path));
-        }
-
-        [Fact]
-        public void CanEditNullMetadataIsFalse()
-        {
-            Assert.False(MetadataHelper.CanEdit((FileMetaData)null));
         }
 
         [Fact]
