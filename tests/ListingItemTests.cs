@@ -16,6 +16,7 @@ namespace Perforce.Tests
             Assert.True(free.Equals(upper));
             Assert.Equal(0, free.CompareTo(upper));
             Assert.Equal(free.GetHashCode(), this.Item(Free).GetHashCode());
+            Assert.Equal(free.GetHashCode(), upper.GetHashCode());
             Assert.True(free.CompareTo(this.Item(Locked)) < 0);
             Assert.False(free.Equals(this.Item(Locked)));
 

@@ -101,20 +101,20 @@ namespace Perforce.Model
         #endregion
 
         /// <summary>
-        /// Hashes the same key Equals uses. The key is case-sensitive here, while Equals ignores
-        /// case, so "//A" and "//a" are equal but may hash differently.
+        /// Hashes the same key Equals uses, ignoring case as Equals does, so "//A" and "//a" hash
+        /// alike.
         /// </summary>
         public override int GetHashCode()
         {
             if (this.DepotPath != null)
             {
-                return this.DepotPath.GetHashCode();
+                return StringComparer.CurrentCultureIgnoreCase.GetHashCode(this.DepotPath);
             }
             else if (this.ClientPath != null)
             {
-                return this.ClientPath.GetHashCode();
+                return StringComparer.CurrentCultureIgnoreCase.GetHashCode(this.ClientPath);
             }
-            return this.LabelText.GetHashCode();
+            return StringComparer.CurrentCultureIgnoreCase.GetHashCode(this.LabelText);
         }
 
         public virtual void Refresh()
