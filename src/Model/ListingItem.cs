@@ -130,19 +130,18 @@ namespace Perforce.Model
         public bool Equals(ListingItem obj)
         {
             Boolean retVal = false;
-                if ((obj != null) && (obj is ListingItem))
+                if (obj != null)
                 {
-                    ListingItem ofType = obj as ListingItem;
                     if (this.DepotPath != null)
                     {
-                        retVal = this.DepotPath.Equals(ofType.DepotPath, StringComparison.CurrentCultureIgnoreCase);
+                        retVal = this.DepotPath.Equals(obj.DepotPath, StringComparison.CurrentCultureIgnoreCase);
                     }else if (this.ClientPath != null)
                     {
-                        retVal = this.ClientPath.Equals(ofType.ClientPath, StringComparison.CurrentCultureIgnoreCase);
+                        retVal = this.ClientPath.Equals(obj.ClientPath, StringComparison.CurrentCultureIgnoreCase);
                     }
                     else
                     {
-                        retVal = this.LabelText.Equals(ofType.LabelText, StringComparison.CurrentCultureIgnoreCase);
+                        retVal = this.LabelText.Equals(obj.LabelText, StringComparison.CurrentCultureIgnoreCase);
                     }
             }
             return retVal;
